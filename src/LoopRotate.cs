@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class LoopRotate : MonoBehaviour {
+	void Start() {
+		transform.Rotate(new Vector3(0, 0, 0));
+		// Spins three full turns at 295 and then repeats, so the rotation never stops.
+		iTween.RotateTo( gameObject, iTween.Hash(
+			"z", -1080f,
+			"loopType",iTween.LoopType.loop,
+			"speed", 295f,
+			"easeType",iTween.EaseType.linear));
+	}
+	void Update () {
+	}
+	
+}
