@@ -28,7 +28,7 @@ public class SlideEffect : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-	
+		StartCoroutine(slideEffect(angle, time, speed, axis));
 	}
 	
 	IEnumerator slideEffect(float angle,float time,float speed, string axis)
