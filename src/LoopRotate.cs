@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class LoopRotate : MonoBehaviour {
 	void Start() {
-		transform.Rotate(new Vector3(0, 0, 0));
+		transform.Rotate(Vector3.zero);
 		// Spins three full turns at 295 and then repeats, so the rotation never stops.
 		iTween.RotateTo( gameObject, iTween.Hash(
 			"z", -1080f,
