@@ -158,12 +158,10 @@ public class TsAdsManager : MonoBehaviour
 		
 	public void InitializeUnityAds() 
 	{
-		string PublisherKey = null;
-			// Always takes the Android ID; the iOS value is never used here.
-			PublisherKey=AndroidUnityIDLoc;
+		// Always takes the Android ID; the iOS value is never used here.
 		if(Advertisement.isSupported)
 		{
-		Advertisement.Initialize(PublisherKey);
+		Advertisement.Initialize(AndroidUnityIDLoc);
 		}
 	}
 				
