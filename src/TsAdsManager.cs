@@ -170,7 +170,7 @@ public class TsAdsManager : MonoBehaviour
 	/// </summary>
 	public static void ShowUnityAd()
 	{
-		if(UnityEngine.Advertisements.Advertisement.IsReady())
+		if(Advertisement.IsReady())
 		{
 		Advertisement.Show();
 		}
