@@ -6,7 +6,7 @@ public class TsAdsManager : MonoBehaviour
 {
 	#region Variable Deceleration
 
-	[HeaderAttribute("Google Ad Id's")]
+	[Header("Google Ad Id's")]
 
 	public string PSBannerID = string.Empty;
 
@@ -19,7 +19,7 @@ public class TsAdsManager : MonoBehaviour
 	[Space(20)]
 	public string GooglePackage = string.Empty;
 
-	[HeaderAttribute("Apple Ad Id's")]
+	[Header("Apple Ad Id's")]
 
 	[Space(8)]
 	public string APBannerID = string.Empty;
