@@ -129,7 +129,7 @@ public static class Program {
 
 	static GameObject[] pieces<T> (string prefix, float y) where T : Component, new() {
 		GameObject[] list = new GameObject[15];
-		for (int i = 0; i < 15; i++) {
+		for (int i = 0; i < list.Length; i++) {
 			GameObject outline = make<tk2dSprite>(prefix + (i + 1) + "a");
 			outline.transform.position = new Vector3(i, y + 3, 0);
 			outline.GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
